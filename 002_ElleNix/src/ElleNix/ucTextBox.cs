@@ -1,0 +1,102 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using WIN32 = WebCacheTool.Win32API;
+using UrlHistoryLibrary;
+
+
+
+namespace ElleNix
+{
+    public partial class ucTextBox : DevExpress.XtraEditors.XtraUserControl
+    {
+        public ucTextBox()
+        {
+            InitializeComponent();
+        }
+        public string originalCookie;
+
+        public static DateTime ReadCookieTime(uint low, uint high)
+        {
+            DateTime time = new DateTime();
+            WIN32.FILETIME ft = new WIN32.FILETIME() { dwLowDateTime = low, dwHighDateTime = high };
+            time = WIN32.FromFileTime(ft);
+            return time;
+        }
+
+        private void Translate()
+        {
+            // Captures the text on screen now, so Original restores whatever was shown before the
+            // latest Translate.
+            originalCookie = textBox1.Text;
+            string[] s = textBox1.Text.Split('\n');
+
+            int count = s.Length;
+            // Each cookie record spans nine lines, and integer division drops an incomplete tail:
+            // 20 lines give two records and the last two lines are ignored.
+            int times = count / 9;
+            int cnt = 0;
+            int j = 0;
+            string translated = "";
+
+            j = 0;
+            for (j = 0; j < times; j++)
+            {
+
+                cnt = 0;
+                string Nai = s[9 * j + cnt];
+                string Vai = s[9 * j + cnt + 1];
+                string Sit = s[9 * j + cnt + 2];
+                string Seg = s[9 * j + cnt + 3];
+                UInt32 l, h;
+                // A line that fails to parse leaves that half at 0. Offsets 4 and 5 form ts,
+                // offsets 6 and 7 form te, and the ninth line is never read.
+                bool b = UInt32.TryParse(s[9 * j + cnt + 4], out l);
+                b = UInt32.TryParse(s[9 * j + cnt + 5], out h);
+                DateTime ts = ReadCookieTime(l, h);
+                b = UInt32.TryParse(s[9 * j + cnt + 6], out l);
+                b = UInt32.TryParse(s[9 * j + cnt + 7], out h);
+                DateTime te = ReadCookieTime(l, h);
+                translated = string.Format("{0}Name:  \t{1}\r\nValue: \t{2}\r\nSite: \t{3}\r\nSecure: \t{4}\r\nModified:\t{5} {6}\r\nExpires:\t{7} {8}\r\n***********\r\n", translated, Nai, Vai, Sit, Seg, te.ToLongDateString(), te.ToShortTimeString(), ts.ToLongDateString(), ts.ToShortTimeString());
+            }
+            textBox1.Text = translated;
+        }
+
+        private void Original()
+        {
+            textBox1.Text = originalCookie;
+        }
+
+        private void barManager1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // Dispatch is by caption, so all items sharing a caption run the same action, and
+            // renaming one changes what it does.
+            switch (e.Item.Caption)
+            {
+                case "Translate":
+                    Translate();
+                    break;
+                case "Original":
+                    Original();
+                    break;
+                case "Close":
+                    {
+                        myApp.IGrid.ClosePreview(myApp.Form.MyGrid);
+                        break;
+                    }
+                case "Save":
+                    myApp.IGrid.SaveFile();
+                    break;
+                case "Horizontal":
+                    myApp.Form.splitRechts.Horizontal = false;
+                    break;
+                case "Vertical":
+                    myApp.Form.splitRechts.Horizontal = true;
+                    break;
+            }
+        }
+    }
+}

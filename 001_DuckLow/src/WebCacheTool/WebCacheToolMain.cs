@@ -10,7 +10,7 @@ namespace WebCacheTool
 		/// <summary>
 		/// Main looks commands up by the upper-cased first argument, so keys must be upper case.
 		/// </summary>
-		static Hashtable commands = new Hashtable();
+		static Hashtable commands = new Hashtable { { "LS", new LsCommand() }, { "INFO", new InfoCommand() } };
 		
 
 		static void Usage()

@@ -122,6 +122,19 @@ namespace ElleNix
             set { cookList = value; }
         }
 
+        /// <summary>
+        /// The Favorites folder; where the system names none (Mono), the one Windows uses:
+        /// Favorites in the user's profile folder.
+        /// </summary>
+        public static string FavoritesFolder
+        {
+            get
+            {
+                string path = Environment.GetFolderPath(Environment.SpecialFolder.Favorites);
+                return path.Length > 0 ? path : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Favorites");
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DeleteFromHistory( string url )
         {
@@ -241,7 +254,7 @@ namespace ElleNix
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadFavorites( List<Favorites> myFavorites )
         {
-            var path = Environment.GetFolderPath(Environment.SpecialFolder.Favorites);
+            var path = FavoritesFolder;
             int tempID = 0;
             // Offset past the root path and its separator; for root "C:\Fav" (6 chars) a file in
             // "C:\Fav\News" gets Directory "News".

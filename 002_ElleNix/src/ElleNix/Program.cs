@@ -2,9 +2,7 @@ using System;
 using System.Security.Permissions;
 using System.Windows.Forms;
 
-using OpenRJ.Zilla.Win32;
 using System.IO;
-using DuckZilla2000;
 using SaveAndRestore;
 using System.Resources;
 using DevExpress.UserSkins;

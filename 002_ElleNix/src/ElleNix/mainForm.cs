@@ -284,8 +284,10 @@ public void UseWebBrowser()
 
         private void mainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // This ends the message loops of all forms, not just this one.
-            Application.Exit();
+            // This ends the message loops of all forms, not just this one. Application.Exit closes
+            // this form again, so that close does not call it once more.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 private void mainForm_Resize(object sender, EventArgs e)

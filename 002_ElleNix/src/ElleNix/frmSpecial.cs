@@ -27,7 +27,13 @@ namespace ElleNix
             AddFolder("Cookies", Environment.GetFolderPath(Environment.SpecialFolder.Cookies));
             AddFolder("Cache", Environment.GetFolderPath(Environment.SpecialFolder.InternetCache));
             AddFolder("Favorites", Explorer.FavoritesFolder);
+            SimpleButton btnOK = new SimpleButton();
+            btnOK.Text = "OK";
+            btnOK.Dock = DockStyle.Bottom;
+            btnOK.DialogResult = DialogResult.OK;
             Controls.Add(lvFolders);
+            Controls.Add(btnOK);
+            AcceptButton = btnOK;
             ClientSize = new Size(640, 240);
             StartPosition = FormStartPosition.CenterParent;
             Text = "Special folders";

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace ElleNix
@@ -75,37 +74,12 @@ namespace ElleNix
         /// </summary>
         public override void ExportToText()
         {
-            string szFullFilePath = ShowSaveFileDialog("Text Document", "Text Files|*.txt");
-            if (szFullFilePath == "")
-                return;
-            using (StreamWriter sw = new StreamWriter(szFullFilePath))
-            {
-                foreach (Cache c in Explorer.CookList)
-                    sw.WriteLine(c.LastAccessed + "\t" + c.Url + "\t" + c.FileName + "\t" + c.Directory + "\t" + c.Size);
-            }
+            ExportToText(Explorer.CookList, c => c.LastAccessed + "\t" + c.Url + "\t" + c.FileName + "\t" + c.Directory + "\t" + c.Size);
         }
 
         public override void ExportToXML()
         {
-            string szFullFilePath = ShowSaveFileDialog("XML Document", "XML Documents|*.xml");
-            if (szFullFilePath == "")
-                return;
-            using (XmlTextWriter myWriter = new XmlTextWriter(szFullFilePath, System.Text.Encoding.Unicode))
-            {
-                myWriter.WriteStartDocument();
-                myWriter.WriteStartElement("Cookies");
-                foreach (Cache c in Explorer.CookList)
-                {
-                    myWriter.WriteStartElement("Item");
-                    myWriter.WriteElementString("FileName", c.FileName);
-                    myWriter.WriteElementString("Url", c.Url);
-                    myWriter.WriteElementString("Modified", c.LastModified.ToString());
-                    myWriter.WriteElementString("Expires", c.Expires.ToString());
-                    myWriter.WriteEndElement();
-                }
-                myWriter.WriteEndElement();
-                myWriter.WriteEndDocument();
-            }
+            ExportToXML("Cookies", Explorer.CookList, c => new[] { c.FileName, c.Url, c.LastModified.ToString(), c.Expires.ToString() }, "FileName", "Url", "Modified", "Expires");
         }
 
         public override void GroupByAccessed()
@@ -133,13 +107,12 @@ namespace ElleNix
         /// </summary>
         public override void Open()
         {
-            string filename = ShowOpenFileDialog("Choose the cookies text file");
-            if (filename == "")
+            List<string[]> lines = ReadText("Choose the cookies text file");
+            if (lines.Count == 0)
                 return;
             Explorer.CookList.Clear();
-            foreach (string line in File.ReadAllLines(filename))
+            foreach (string[] strItems in lines)
             {
-                string[] strItems = line.Split('\t');
                 Cache c = new Cache();
                 c.LastAccessed = DateTime.Parse(strItems[0]);
                 c.Url = strItems[1];

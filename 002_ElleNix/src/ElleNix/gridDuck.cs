@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
@@ -262,6 +263,62 @@ namespace ElleNix
                 proc.StartInfo.FileName = "explorer";
                 proc.Start();
             }
+        }
+
+        /// <summary>
+        /// Writes one line a row to the file the user chooses.
+        /// </summary>
+        protected static void ExportToText<T>(IEnumerable<T> rows, Func<T, string> line)
+        {
+            string szFullFilePath = ShowSaveFileDialog("Text Document", "Text Files|*.txt");
+            if (szFullFilePath == "")
+                return;
+            using (StreamWriter sw = new StreamWriter(szFullFilePath))
+            {
+                foreach (T row in rows)
+                    sw.WriteLine(line(row));
+            }
+        }
+
+        /// <summary>
+        /// Writes an Item element a row, with an element of each name, under root.
+        /// </summary>
+        protected static void ExportToXML<T>(string root, IEnumerable<T> rows, Func<T, string[]> values, params string[] names)
+        {
+            string szFullFilePath = ShowSaveFileDialog("XML Document", "XML Documents|*.xml");
+            if (szFullFilePath == "")
+                return;
+            using (XmlTextWriter myWriter = new XmlTextWriter(szFullFilePath, System.Text.Encoding.Unicode))
+            {
+                myWriter.WriteStartDocument();
+                myWriter.WriteStartElement(root);
+                foreach (T row in rows)
+                {
+                    myWriter.WriteStartElement("Item");
+                    string[] fields = values(row);
+                    for (int i = 0; i < names.Length; i++)
+                        myWriter.WriteElementString(names[i], fields[i]);
+                    myWriter.WriteEndElement();
+                }
+                myWriter.WriteEndElement();
+                myWriter.WriteEndDocument();
+            }
+        }
+
+        /// <summary>
+        /// The tab-separated fields of each line of the text file the user chooses, to read a file
+        /// written by ExportToText back; nothing when the dialog is cancelled.
+        /// </summary>
+        protected static List<string[]> ReadText(string title)
+        {
+            string filename = ShowOpenFileDialog(title);
+            List<string[]> lines = new List<string[]>();
+            if (filename != "")
+            {
+                foreach (string line in File.ReadAllLines(filename))
+                    lines.Add(line.Split('\t'));
+            }
+            return lines;
         }
 
         /// <summary>

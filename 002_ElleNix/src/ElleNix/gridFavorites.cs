@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Xml;
 
 namespace ElleNix
 {
@@ -78,36 +78,12 @@ namespace ElleNix
         /// </summary>
         public override void ExportToText()
         {
-            string szFullFilePath = ShowSaveFileDialog("Text Document", "Text Files|*.txt");
-            if (szFullFilePath == "")
-                return;
-            using (StreamWriter sw = new StreamWriter(szFullFilePath))
-            {
-                foreach (Favorites f in Explorer.FavoritesList)
-                    sw.WriteLine(f.Name + "\t" + f.Url + "\t" + f.Directory);
-            }
+            ExportToText(Explorer.FavoritesList, f => f.Name + "\t" + f.Url + "\t" + f.Directory);
         }
 
         public override void ExportToXML()
         {
-            string szFullFilePath = ShowSaveFileDialog("XML Document", "XML Documents|*.xml");
-            if (szFullFilePath == "")
-                return;
-            using (XmlTextWriter myWriter = new XmlTextWriter(szFullFilePath, System.Text.Encoding.Unicode))
-            {
-                myWriter.WriteStartDocument();
-                myWriter.WriteStartElement("Favorites");
-                foreach (Favorites f in Explorer.FavoritesList)
-                {
-                    myWriter.WriteStartElement("Item");
-                    myWriter.WriteElementString("Name", f.Name);
-                    myWriter.WriteElementString("Url", f.Url);
-                    myWriter.WriteElementString("Directory", f.Directory);
-                    myWriter.WriteEndElement();
-                }
-                myWriter.WriteEndElement();
-                myWriter.WriteEndDocument();
-            }
+            ExportToXML("Favorites", Explorer.FavoritesList, f => new[] { f.Name, f.Url, f.Directory }, "Name", "Url", "Directory");
         }
 
         public override void GroupByDirectory()
@@ -125,13 +101,12 @@ namespace ElleNix
         /// </summary>
         public override void Open()
         {
-            string filename = ShowOpenFileDialog("Choose the favorites text file");
-            if (filename == "")
+            List<string[]> lines = ReadText("Choose the favorites text file");
+            if (lines.Count == 0)
                 return;
             Explorer.FavoritesList.Clear();
-            foreach (string line in File.ReadAllLines(filename))
+            foreach (string[] strItems in lines)
             {
-                string[] strItems = line.Split('\t');
                 Favorites f = new Favorites();
                 f.Name = strItems[0];
                 f.Url = strItems[1];

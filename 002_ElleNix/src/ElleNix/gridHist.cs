@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Xml;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -64,37 +63,12 @@ namespace ElleNix
         /// </summary>
         public override void ExportToText()
         {
-            string szFullFilePath = ShowSaveFileDialog("Text Document", "Text Files|*.txt");
-            if (szFullFilePath == "")
-                return;
-            using (StreamWriter sw = new StreamWriter(szFullFilePath))
-            {
-                foreach (History h in Explorer.HistoryList)
-                    sw.WriteLine(h.LastModifiedDate + "\t" + h.Url + "\t" + h.Title + "\t" + h.Site);
-            }
+            ExportToText(Explorer.HistoryList, h => h.LastModifiedDate + "\t" + h.Url + "\t" + h.Title + "\t" + h.Site);
         }
 
         public override void ExportToXML()
         {
-            string szFullFilePath = ShowSaveFileDialog("XML Document", "XML Documents|*.xml");
-            if (szFullFilePath == "")
-                return;
-            using (XmlTextWriter myWriter = new XmlTextWriter(szFullFilePath, System.Text.Encoding.Unicode))
-            {
-                myWriter.WriteStartDocument();
-                myWriter.WriteStartElement("History");
-                foreach (History h in Explorer.HistoryList)
-                {
-                    myWriter.WriteStartElement("Item");
-                    myWriter.WriteElementString("Title", h.Title);
-                    myWriter.WriteElementString("Url", h.Url);
-                    myWriter.WriteElementString("Modified", h.LastModifiedDate.ToString());
-                    myWriter.WriteElementString("Visited", h.LastVisited.ToString());
-                    myWriter.WriteEndElement();
-                }
-                myWriter.WriteEndElement();
-                myWriter.WriteEndDocument();
-            }
+            ExportToXML("History", Explorer.HistoryList, h => new[] { h.Title, h.Url, h.LastModifiedDate.ToString(), h.LastVisited.ToString() }, "Title", "Url", "Modified", "Visited");
         }
 
         public override void GroupByAccessed()
@@ -122,13 +96,12 @@ namespace ElleNix
         /// </summary>
         public override void Open()
         {
-            string filename = ShowOpenFileDialog("Choose the history text file");
-            if (filename == "")
+            List<string[]> lines = ReadText("Choose the history text file");
+            if (lines.Count == 0)
                 return;
             Explorer.HistoryList.Clear();
-            foreach (string line in File.ReadAllLines(filename))
+            foreach (string[] strItems in lines)
             {
-                string[] strItems = line.Split('\t');
                 History h = new History();
                 h.LastModifiedDate = DateTime.Parse(strItems[0]);
                 h.LastModifiedTime = h.LastModifiedDate.TimeOfDay;

@@ -500,7 +500,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             args.Info.IsRowIndicator = true;
             CustomDrawRowIndicator?.Invoke(this, args);
             if (!string.IsNullOrEmpty(args.Info.DisplayText))
-                e.Graphics.DrawString(args.Info.DisplayText, gridControl.Table.Font, Brushes.Black, e.RowBounds.Left + 4, e.RowBounds.Top + 4);
+                e.Graphics.DrawString(args.Info.DisplayText, gridControl.Table.Font, Brushes.Black, e.RowBounds.Left + 18, e.RowBounds.Top + 4);
         }
     }
 }

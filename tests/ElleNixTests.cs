@@ -147,22 +147,19 @@ namespace Tests
         {
             Store.Fresh("", History);
             string site = null;
+            int rows = -1;
             Ui.Run(() =>
             {
                 mainForm form = Ui.Start();
                 myApp.Actions.ReadMenu("Read using Shell");
-                GridViewSite(form, out site);
+                DevExpress.XtraGrid.Views.Grid.GridView view = form.gridHist1.gridView1;
+                rows = view.RowCount;
+                site = view.GetRowCellDisplayText(Row(view, "Title", "Old news"), view.Columns["Site"]);
                 form.Dispose();
             });
             Assert.True(myApp.HistoryReadUsingShell);
+            Assert.Equal(3, rows);
             Assert.Equal("news.org", site);
-        }
-
-        static void GridViewSite(mainForm form, out string site)
-        {
-            DevExpress.XtraGrid.Views.Grid.GridView view = form.gridHist1.gridView1;
-            Assert.Equal(3, view.RowCount);
-            site = view.GetRowCellDisplayText(Row(view, "Title", "Old news"), view.Columns["Site"]);
         }
 
         [Fact]

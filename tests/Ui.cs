@@ -155,7 +155,7 @@ namespace Tests
             return form;
         }
 
-        /// <summary>Clicks the first button, link or tool strip item under root that shows text.</summary>
+        /// <summary>Clicks the first button or tool strip item under root that shows text.</summary>
         public static void Click(Control root, string text)
         {
             Action click = Find(root, text);
@@ -168,9 +168,6 @@ namespace Tests
         {
             if (control is Button && control.Text == text)
                 return ((Button)control).PerformClick;
-            if (control is LinkLabel && control.Text == text)
-                return () => control.GetType().GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(control, new object[] { new LinkLabelLinkClickedEventArgs(((LinkLabel)control).Links[0]) });
             if (control is ToolStrip)
             {
                 Action item = Find(((ToolStrip)control).Items, text);

@@ -360,8 +360,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (column == null || rowHandle < 0 || rowHandle >= rows.Count)
                 return null;
-            PropertyDescriptor property = TypeDescriptor.GetProperties(rows[rowHandle])[column.FieldName];
-            return property == null ? null : property.GetValue(rows[rowHandle]);
+            return FieldValue(rows[rowHandle], column);
+        }
+
+        static object FieldValue(object row, GridColumn column)
+        {
+            return TypeDescriptor.GetProperties(row)[column.FieldName]?.GetValue(row);
         }
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
@@ -457,7 +461,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (GridColumn key in keys)
             {
                 GridColumn column = key;
-                Func<object, object> value = row => { object v = TypeDescriptor.GetProperties(row)[column.FieldName]?.GetValue(row); return v is string ? ((string)v).ToLowerInvariant() : v; };
+                Func<object, object> value = row => { object v = FieldValue(row, column); return v is string ? ((string)v).ToLowerInvariant() : v; };
                 bool descending = column.SortOrder == ColumnSortOrder.Descending;
                 sorted = sorted == null
                     ? (descending ? rows.OrderByDescending(value, Comparer<object>.Default) : rows.OrderBy(value, Comparer<object>.Default))
@@ -468,10 +472,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             List<GridColumn> visible = VisibleColumns;
             string find = gridControl.FindBox.Visible ? gridControl.FindBox.Text : "";
             if (find.Length > 0)
-            {
-                List<object> all = rows;
-                rows = all.Where((row, i) => visible.Any(c => c.DisplayFormat.Format(TypeDescriptor.GetProperties(row)[c.FieldName]?.GetValue(row)).IndexOf(find, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
-            }
+                rows = rows.Where(row => visible.Any(c => c.DisplayFormat.Format(FieldValue(row, c)).IndexOf(find, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
             DataGridView table = gridControl.Table;
             table.RowCount = 0;
             table.Columns.Clear();

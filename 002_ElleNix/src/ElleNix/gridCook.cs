@@ -107,11 +107,7 @@ namespace ElleNix
         /// </summary>
         public override void Open()
         {
-            List<string[]> lines = ReadText("Choose the cookies text file");
-            if (lines.Count == 0)
-                return;
-            Explorer.CookList.Clear();
-            foreach (string[] strItems in lines)
+            Open("Choose the cookies text file", Explorer.CookList, strItems =>
             {
                 Cache c = new Cache();
                 c.LastAccessed = DateTime.Parse(strItems[0]);
@@ -121,9 +117,8 @@ namespace ElleNix
                 long size;
                 if (long.TryParse(strItems[4], out size))
                     c.Size = size;
-                Explorer.CookList.Add(c);
-            }
-            Show(Explorer.CookList);
+                return c;
+            });
         }
 
         /// <summary>

@@ -306,19 +306,19 @@ namespace ElleNix
         }
 
         /// <summary>
-        /// The tab-separated fields of each line of the text file the user chooses, to read a file
-        /// written by ExportToText back; nothing when the dialog is cancelled.
+        /// Reads a file written by ExportToText, chosen by the user, into rows: one row a line,
+        /// made by parse from the line's tab-separated fields; nothing when the dialog is
+        /// cancelled.
         /// </summary>
-        protected static List<string[]> ReadText(string title)
+        protected void Open<T>(string title, List<T> rows, Func<string[], T> parse)
         {
             string filename = ShowOpenFileDialog(title);
-            List<string[]> lines = new List<string[]>();
-            if (filename != "")
-            {
-                foreach (string line in File.ReadAllLines(filename))
-                    lines.Add(line.Split('\t'));
-            }
-            return lines;
+            if (filename == "")
+                return;
+            rows.Clear();
+            foreach (string line in File.ReadAllLines(filename))
+                rows.Add(parse(line.Split('\t')));
+            Show(rows);
         }
 
         /// <summary>

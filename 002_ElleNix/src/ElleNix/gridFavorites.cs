@@ -101,19 +101,14 @@ namespace ElleNix
         /// </summary>
         public override void Open()
         {
-            List<string[]> lines = ReadText("Choose the favorites text file");
-            if (lines.Count == 0)
-                return;
-            Explorer.FavoritesList.Clear();
-            foreach (string[] strItems in lines)
+            Open("Choose the favorites text file", Explorer.FavoritesList, strItems =>
             {
                 Favorites f = new Favorites();
                 f.Name = strItems[0];
                 f.Url = strItems[1];
                 f.Directory = strItems[2];
-                Explorer.FavoritesList.Add(f);
-            }
-            Show(Explorer.FavoritesList);
+                return f;
+            });
         }
 
         public override void RefreshGrid()

@@ -96,11 +96,7 @@ namespace ElleNix
         /// </summary>
         public override void Open()
         {
-            List<string[]> lines = ReadText("Choose the history text file");
-            if (lines.Count == 0)
-                return;
-            Explorer.HistoryList.Clear();
-            foreach (string[] strItems in lines)
+            Open("Choose the history text file", Explorer.HistoryList, strItems =>
             {
                 History h = new History();
                 h.LastModifiedDate = DateTime.Parse(strItems[0]);
@@ -108,9 +104,8 @@ namespace ElleNix
                 h.Url = strItems[1];
                 h.Title = strItems[2];
                 h.Site = strItems[3];
-                Explorer.HistoryList.Add(h);
-            }
-            Show(Explorer.HistoryList);
+                return h;
+            });
         }
 
         /// <summary>

@@ -204,10 +204,9 @@ namespace Tests
         }
 
         [Fact]
-        public void CacheDeletesTheSelectedEntryAndFiltersByDate()
+        public void CacheDeletesTheSelectedEntry()
         {
             Store.Fresh(Cache);
-            string weekday = null, hour = null;
             Ui.Run(() =>
             {
                 mainForm form = Ui.Start();
@@ -216,15 +215,57 @@ namespace Tests
                 Select(form.gridCache1.gridControl1, Row(form.gridCache1.gridView1, "Url", "http://other.org/x.js"));
                 myApp.Actions.ReadMenu("Delete selection");
                 Ui.WaitFor(() => form.gridCache1.gridView1.RowCount == 3);
-                Ui.Answer();
-                myApp.Actions.ReadMenu("Filter by date");
-                weekday = form.gridCache1.gridView1.Columns["Weekday"].FilterInfo.DisplayText;
-                hour = form.gridCache1.gridView1.Columns["Hour"].FilterInfo.FilterString;
                 form.Dispose();
             });
             Assert.DoesNotContain("other.org", Store.Read("urlcache.tsv"));
-            Assert.Equal("[Weekday] In (Sun, Mon, Tue, Wed, Thu, Fri, Sat)", weekday);
-            Assert.Equal("([Hour] >= 0 And [Hour] < 2359)", hour);
+        }
+
+        /// <summary>
+        /// Visits 3, 5 and 6 days ago and 40 days ago; Filter by date without the week day of
+        /// the first and from 09:00 leaves the second only (the third is at 07:00, the last
+        /// before the month), and Clear filter shows them all again.
+        /// </summary>
+        [Fact]
+        public void FilterByDateShowsTheChosenDaysHoursAndDatesUntilCleared()
+        {
+            int[] daysAgo = { 3, 5, 6, 40 };
+            string[] times = daysAgo.Select(d => DateTime.Today.AddDays(-d).AddHours(d == 6 ? 7 : 10).ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss")).ToArray();
+            Store.Fresh(string.Concat(daysAgo.Select((d, i) => "http://d" + d + ".org/\t\t" + times[i] + "\t\t\n")),
+                string.Concat(daysAgo.Select((d, i) => "http://d" + d + ".org/\tDay " + d + "\t" + times[i] + "\t" + times[i] + "\t\n")));
+            string hidden = DateTime.Today.AddDays(-3).DayOfWeek.ToString();
+            string[] filtered = new string[2], cleared = new string[2];
+            Ui.Run(() =>
+            {
+                mainForm form = Ui.Start();
+                for (int view = 0; view < 2; view++)
+                {
+                    if (view == 1)
+                    {
+                        myApp.Actions.ReadMenu("Cache");
+                        Ui.WaitFor(() => form.gridCache1.gridView1.RowCount > 0);
+                    }
+                    Ui.Answer(dialog =>
+                    {
+                        Ui.All(dialog).OfType<CheckBox>().Single(c => c.Text == hidden).Checked = false;
+                        ((DateTimePicker)Ui.All(dialog).Single(c => c.Name == "timeEditFrom")).Value = DateTime.Today.AddHours(9);
+                    });
+                    myApp.Actions.ReadMenu("Filter by date");
+                    filtered[view] = Urls();
+                    myApp.Actions.ReadMenu("Clear filter");
+                    cleared[view] = Urls();
+                }
+                form.Dispose();
+            });
+            Assert.Equal(new[] { "http://d5.org/", "http://d5.org/" }, filtered);
+            foreach (string urls in cleared)
+                Assert.Equal(4, urls.Split('\n').Length);
+        }
+
+        static string Urls()
+        {
+            myApp.Actions.ReadMenu("Select all");
+            myApp.Actions.ReadMenu("Copy urls");
+            return Clipboard.GetText().Replace("\t", "").Replace("\r", "");
         }
 
         [Fact]

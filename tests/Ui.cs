@@ -60,8 +60,11 @@ namespace Tests
 
         static Thread thread;
 
-        /// <summary>Closes each form other than the main window that opens while the thread waits.</summary>
-        public static void Answer()
+        /// <summary>
+        /// Closes each form other than the main window that opens while the thread waits, after
+        /// fill, where given, has filled it in.
+        /// </summary>
+        public static void Answer(Action<Form> fill = null)
         {
             Dialogs.Clear();
             // Application.Exit ends the timers of the thread, so each call starts a new one.
@@ -75,6 +78,7 @@ namespace Tests
                     // Mono's message box draws its text itself, from a field of its own.
                     object message = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form);
                     Dialogs.Add(form.Text + ": " + message + string.Join(" ", Texts(form)));
+                    fill?.Invoke(form);
                     Button ok = All(form).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
                     if (ok != null)
                         ok.PerformClick();
@@ -92,7 +96,7 @@ namespace Tests
             return All(control).Where(c => c is Label || c is TextBox).Select(c => c.Text);
         }
 
-        static IEnumerable<Control> All(Control control)
+        public static IEnumerable<Control> All(Control control)
         {
             foreach (Control child in control.Controls)
             {

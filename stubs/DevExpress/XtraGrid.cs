@@ -1,16 +1,19 @@
 // Stand-in for the DevExpress Windows Forms library (not the real one): XtraGrid's GridControl
 // and GridView over a DataGridView in virtual mode, with only the members that ElleNix uses.
-// Rows are the DataSource's objects; a row handle is a visible row's index. Sorting works,
-// grouping sorts by the grouped columns first, and the find panel keeps the rows that contain
-// its text. Column filters and the filter editor keep what they are given; the print preview
-// prints the visible cells' text.
+// Rows are the DataSource's objects; a row handle is a shown row's index. Sorting works,
+// grouping sorts by the grouped columns first, unbound columns compute their expression, the
+// rows shown are those that meet every column's filter, and the find panel keeps the rows that
+// contain its text. The filter editor shows the criteria; the print preview prints the visible
+// cells' text.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -117,6 +120,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         int visibleIndex = -1, groupIndex = -1;
         ColumnSortOrder sortOrder;
+        ColumnFilterInfo filterInfo = new ColumnFilterInfo();
         internal GridView View;
 
         public string Name { get; set; }
@@ -129,7 +133,13 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnGroupInterval GroupInterval { get; set; }
         public string UnboundExpression { get; set; }
         public UnboundColumnType UnboundType { get; set; }
-        public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo();
+
+        public ColumnFilterInfo FilterInfo
+        {
+            get { return filterInfo; }
+            set { filterInfo = value; View?.Rebuild(); }
+        }
+
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
 
         public int VisibleIndex
@@ -355,7 +365,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             table.Rows[0].Selected = true;
         }
 
-        /// <summary>The value of the column's field in the row; unbound columns have none.</summary>
+        /// <summary>The value of the column's field in the row, or of its unbound expression.</summary>
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
             if (column == null || rowHandle < 0 || rowHandle >= rows.Count)
@@ -365,7 +375,88 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         static object FieldValue(object row, GridColumn column)
         {
+            if (!string.IsNullOrEmpty(column.UnboundExpression))
+                return Evaluate(column.UnboundExpression, row);
             return TypeDescriptor.GetProperties(row)[column.FieldName]?.GetValue(row);
+        }
+
+        static readonly Dictionary<string, Func<DateTime, int>> DateParts = new Dictionary<string, Func<DateTime, int>>
+        {
+            { "GetHour", d => d.Hour }, { "GetMinute", d => d.Minute }, { "GetDayOfWeek", d => (int)d.DayOfWeek }
+        };
+
+        /// <summary>
+        /// An unbound expression on the row: a sum of products of whole numbers and date parts
+        /// of its fields, such as 100*GetHour([F])+GetMinute([F]); null where a field has no date.
+        /// </summary>
+        static object Evaluate(string expression, object row)
+        {
+            int sum = 0;
+            foreach (string term in expression.Split('+'))
+            {
+                int product = 1;
+                foreach (string factor in term.Split('*').Select(f => f.Trim()))
+                {
+                    Match call = Regex.Match(factor, @"^(\w+)\(\[(.+)\]\)$");
+                    if (!call.Success)
+                    {
+                        product *= int.Parse(factor, CultureInfo.InvariantCulture);
+                        continue;
+                    }
+                    object date = TypeDescriptor.GetProperties(row)[call.Groups[2].Value]?.GetValue(row);
+                    if (!(date is DateTime))
+                        return null;
+                    product *= DateParts[call.Groups[1].Value]((DateTime)date);
+                }
+                sum += product;
+            }
+            return sum;
+        }
+
+        /// <summary>
+        /// Whether the row meets a column's filter: "[C] In (a, b, ...)", or conditions "[C] op v"
+        /// joined by And, with numbers and #yyyy-MM-dd HH:mm:ss# dates. A row whose column has
+        /// no value meets no condition.
+        /// </summary>
+        bool Meets(object row, string filter)
+        {
+            Match list = Regex.Match(filter, @"^\[(.+?)\] In \((.*)\)$");
+            if (list.Success)
+            {
+                object value = FieldValue(row, Columns[list.Groups[1].Value]);
+                return list.Groups[2].Value.Split(',').Any(v => v.Trim().Length > 0 && Compare(value, v.Trim()) == 0);
+            }
+            foreach (string condition in filter.Trim('(', ')').Split(new[] { " And " }, StringSplitOptions.None))
+            {
+                Match match = Regex.Match(condition, @"^\[(.+?)\] (>=|<=|<>|=|<|>) (.+)$");
+                int? order = Compare(FieldValue(row, Columns[match.Groups[1].Value]), match.Groups[3].Value);
+                if (order == null || !Holds(match.Groups[2].Value, order.Value))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>The order of value to the criteria's text of a number or a date; null for no value.</summary>
+        static int? Compare(object value, string text)
+        {
+            if (value == null)
+                return null;
+            if (text.StartsWith("#"))
+                return ((DateTime)value).CompareTo(DateTime.ParseExact(text.Trim('#'), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+            return Convert.ToDecimal(value).CompareTo(decimal.Parse(text, CultureInfo.InvariantCulture));
+        }
+
+        static bool Holds(string sign, int order)
+        {
+            switch (sign)
+            {
+                case "=": return order == 0;
+                case "<>": return order != 0;
+                case "<": return order < 0;
+                case "<=": return order <= 0;
+                case ">": return order > 0;
+                default: return order >= 0;
+            }
         }
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
@@ -444,7 +535,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void EndInit() { Rebuild(); }
 
-        /// <summary>Reads the rows from the DataSource again, sorted, and shows them.</summary>
+        /// <summary>Reads the rows from the DataSource again, sorted, and shows those that meet the filters.</summary>
         internal void Rebuild()
         {
             if (sorting > 0 || gridControl == null)
@@ -469,6 +560,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (sorted != null)
                 rows = sorted.ToList();
+            List<string> filters = Columns.Select(c => c.FilterInfo.FilterString).Where(f => !string.IsNullOrEmpty(f)).ToList();
+            rows = rows.Where(row => filters.All(filter => Meets(row, filter))).ToList();
             List<GridColumn> visible = VisibleColumns;
             string find = gridControl.FindBox.Visible ? gridControl.FindBox.Text : "";
             if (find.Length > 0)

@@ -217,19 +217,22 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ViewFilter
     {
-        readonly GridColumnCollection columns;
+        readonly GridView view;
 
-        internal ViewFilter(GridColumnCollection columns) { this.columns = columns; }
+        internal ViewFilter(GridView view) { this.view = view; }
 
+        /// <summary>Clears every column's filter, then shows the rows once.</summary>
         public void Clear()
         {
-            foreach (GridColumn column in columns)
+            view.BeginSort();
+            foreach (GridColumn column in view.Columns)
                 column.FilterInfo = new ColumnFilterInfo();
+            view.EndSort();
         }
 
         public override string ToString()
         {
-            return string.Join(" And ", columns.Where(c => !string.IsNullOrEmpty(c.FilterInfo.FilterString)).Select(c => c.FilterInfo.FilterString));
+            return string.Join(" And ", view.Columns.Where(c => !string.IsNullOrEmpty(c.FilterInfo.FilterString)).Select(c => c.FilterInfo.FilterString));
         }
     }
 }
@@ -294,7 +297,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView()
         {
             Columns = new GridColumnCollection(this);
-            ActiveFilter = new ViewFilter(Columns);
+            ActiveFilter = new ViewFilter(this);
             OptionsSelection = new OptionsSelection { View = this };
         }
 

@@ -203,10 +203,19 @@ namespace Tests
             Assert.Contains(DateTime.FromFileTime((long)29000000 << 32).ToLongDateString(), translated.Split('\n')[4]);
         }
 
+        /// <summary>
+        /// Deletes an entry, saves the previewed file over an existing one, and opens a text
+        /// export whose entry has no access date (an empty first field).
+        /// </summary>
         [Fact]
-        public void CacheDeletesTheSelectedEntry()
+        public void CacheDeletesTheSelectedEntrySavesOverAFileAndOpensAnExport()
         {
-            Store.Fresh(Cache);
+            string dir = Store.Fresh(Cache);
+            string saved = Path.Combine(dir, "saved.txt"), export = Path.Combine(dir, "export.txt");
+            File.WriteAllText(Path.Combine(dir, "cookie.txt"), "cookie\n");
+            File.WriteAllText(saved, "old\n");
+            File.WriteAllText(export, "\thttp://none.org/\tnone.txt\t/tmp\t1\n");
+            string[] opened = null;
             Ui.Run(() =>
             {
                 mainForm form = Ui.Start();
@@ -215,9 +224,30 @@ namespace Tests
                 Select(form.gridCache1.gridControl1, Row(form.gridCache1.gridView1, "Url", "http://other.org/x.js"));
                 myApp.Actions.ReadMenu("Delete selection");
                 Ui.WaitFor(() => form.gridCache1.gridView1.RowCount == 3);
+                // As a click on the cookie entry's file name previews it.
+                myApp.myFileName = Path.Combine(dir, "cookie.txt");
+                Ui.Answer(FileName(saved));
+                Ui.Click(form.ucWebBrowser1, "Save");
+                Ui.Answer(FileName(export));
+                myApp.Actions.ReadMenu("Open");
+                DevExpress.XtraGrid.Views.Grid.GridView view = form.gridCache1.gridView1;
+                opened = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellDisplayText(i, view.Columns["Url"]) + " " + view.GetRowCellDisplayText(i, view.Columns["LastAccessed"])).ToArray();
                 form.Dispose();
             });
             Assert.DoesNotContain("other.org", Store.Read("urlcache.tsv"));
+            Assert.Equal("cookie\n", File.ReadAllText(saved));
+            Assert.Equal(new[] { "http://none.org/ " }, opened);
+        }
+
+        /// <summary>Types path as the file name of a file dialog (its focused box).</summary>
+        static Action<Form> FileName(string path)
+        {
+            return dialog =>
+            {
+                ComboBox name = Ui.All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Focused);
+                if (name != null)
+                    name.Text = path;
+            };
         }
 
         /// <summary>

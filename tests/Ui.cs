@@ -61,8 +61,9 @@ namespace Tests
         static Thread thread;
 
         /// <summary>
-        /// Closes each form other than the main window that opens while the thread waits, after
-        /// fill, where given, has filled it in.
+        /// Answers each dialog that opens while the thread waits, after fill, where given, has
+        /// filled it in: by its OK button, else by its accept button where fill is given (a file
+        /// dialog's Open or Save), else by closing it.
         /// </summary>
         public static void Answer(Action<Form> fill = null)
         {
@@ -73,7 +74,9 @@ namespace Tests
             answering = new System.Windows.Forms.Timer { Interval = 50 };
             answering.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                // Only the dialog on top: one that a dialog opens is answered while the other waits.
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (form != null)
                 {
                     // Mono's message box draws its text itself, from a field of its own.
                     object message = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form);
@@ -82,6 +85,9 @@ namespace Tests
                     Button ok = All(form).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
                     if (ok != null)
                         ok.PerformClick();
+                    else if (fill != null && form.AcceptButton is Button)
+                        // After this tick, so that a dialog it opens is answered by the next one.
+                        form.BeginInvoke((MethodInvoker)((Button)form.AcceptButton).PerformClick);
                     else
                         form.Close();
                 }

@@ -216,8 +216,8 @@ namespace ElleNix
             {
                 Explorer.CacheList.ForEach(delegate(Cache c)
                 {
-                    // A null LastAccessed becomes an empty first field; Open later parses that
-                    // field with DateTime.Parse.
+                    // A null LastAccessed becomes an empty first field, which Open reads back
+                    // as null.
                     string line = c.LastAccessed + "\t" + c.Url + "\t" + c.FileName + "\t" + c.Directory + "\t" + c.Size.ToString();
                     sw.WriteLine(line);
                 });
@@ -402,18 +402,22 @@ namespace ElleNix
 
 
         /// <summary>
-        /// This reads gridView1 from the worker thread that DeleteSelectedRows starts.
+        /// Runs on the worker thread that DeleteSelectedRows starts; gridView1 is read on the
+        /// thread that owns it.
         /// </summary>
         public void OnThreadDeleteSelectedRows()
         {
             ArrayList als = new ArrayList();
             ArrayList rows = new ArrayList();
-            for (int i = gridView1.SelectedRowsCount - 1; i >= 0; i--)
+            gridControl1.Invoke((MethodInvoker)delegate
             {
-                int rowHandle = gridView1.GetSelectedRows()[i];
-                string url = gridView1.GetRowCellDisplayText(rowHandle, gridView1.Columns["Url"]);
-                rows.Add(url);
-            }
+                for (int i = gridView1.SelectedRowsCount - 1; i >= 0; i--)
+                {
+                    int rowHandle = gridView1.GetSelectedRows()[i];
+                    string url = gridView1.GetRowCellDisplayText(rowHandle, gridView1.Columns["Url"]);
+                    rows.Add(url);
+                }
+            });
 
                 int iLen = rows.Count;
             myApp.Form.ProgIndMax = iLen;
@@ -449,9 +453,10 @@ namespace ElleNix
                         string[] strItems = line.Split('\t');
 
                         cacheitem = new Cache();
-                        // A line with no parseable date throws, and the rows read before it stay
-                        // in CacheList.
-                        cacheitem.LastAccessed = DateTime.Parse(strItems[0]);
+                        // An empty first field is an entry with no access date; any other line
+                        // with no parseable date throws, and the rows read before it stay in
+                        // CacheList.
+                        cacheitem.LastAccessed = strItems[0] == "" ? (DateTime?)null : DateTime.Parse(strItems[0]);
                         cacheitem.Url = strItems[1];
                         cacheitem.FileName = strItems[2];
                         cacheitem.Directory = strItems[3];
@@ -468,6 +473,7 @@ namespace ElleNix
                     }
                     sr.Close();
                 }
+                gridControl1.DataSource = Explorer.CacheList;
                 }
         }
 
@@ -523,9 +529,8 @@ namespace ElleNix
                 if (sd.ShowDialog() == DialogResult.OK)
                 {
                     string s = sd.FileName;
-                    // CopyTo throws if the target already exists, because no overwrite flag is
-                    // passed.
-                    myFileInfo.CopyTo(s);
+                    // The dialog has asked before an existing file is replaced.
+                    myFileInfo.CopyTo(s, true);
                 }
             }
         }   

@@ -110,7 +110,7 @@ namespace ElleNix
             Open("Choose the cookies text file", Explorer.CookList, strItems =>
             {
                 Cache c = new Cache();
-                c.LastAccessed = DateTime.Parse(strItems[0]);
+                c.LastAccessed = strItems[0] == "" ? (DateTime?)null : DateTime.Parse(strItems[0]);
                 c.Url = strItems[1];
                 c.FileName = strItems[2];
                 c.Directory = strItems[3];

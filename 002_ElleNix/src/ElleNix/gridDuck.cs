@@ -165,7 +165,7 @@ namespace ElleNix
                 sd.RestoreDirectory = true;
                 sd.FileName = myFileInfo.Name;
                 if (sd.ShowDialog() == DialogResult.OK)
-                    myFileInfo.CopyTo(sd.FileName);
+                    myFileInfo.CopyTo(sd.FileName, true);
             }
         }
 

@@ -99,6 +99,7 @@ namespace ElleNix
                 string key = @"SOFTWARE\Microsoft\Internet Explorer";
                 rkey = rkey.OpenSubKey(key);
                 object ieval = rkey.GetValue("Version");
+                rkey.Close();
                 string s = ieval.ToString();
                 if (s.StartsWith("9"))
                 {

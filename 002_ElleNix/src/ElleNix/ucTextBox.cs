@@ -18,6 +18,7 @@ namespace ElleNix
             InitializeComponent();
         }
         public string originalCookie;
+        private string translatedCookie;
 
         public static DateTime ReadCookieTime(uint low, uint high)
         {
@@ -29,9 +30,10 @@ namespace ElleNix
 
         private void Translate()
         {
-            // Captures the text on screen now, so Original restores whatever was shown before the
-            // latest Translate.
-            originalCookie = textBox1.Text;
+            // Captures the text on screen now, unless it is the last translation, so Original
+            // restores the cookie as it was shown before it was translated.
+            if (textBox1.Text != translatedCookie)
+                originalCookie = textBox1.Text;
             string[] s = textBox1.Text.Split('\n');
 
             int count = s.Length;
@@ -62,7 +64,7 @@ namespace ElleNix
                 DateTime te = ReadCookieTime(l, h);
                 translated = string.Format("{0}Name:  \t{1}\r\nValue: \t{2}\r\nSite: \t{3}\r\nSecure: \t{4}\r\nModified:\t{5} {6}\r\nExpires:\t{7} {8}\r\n***********\r\n", translated, Nai, Vai, Sit, Seg, te.ToLongDateString(), te.ToShortTimeString(), ts.ToLongDateString(), ts.ToShortTimeString());
             }
-            textBox1.Text = translated;
+            textBox1.Text = translatedCookie = translated;
         }
 
         private void Original()

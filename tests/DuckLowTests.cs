@@ -76,7 +76,7 @@ namespace Tests
         public void DhDeletesOnlySitesWhoseTitleContainsAListedFragment()
         {
             Store.Fresh("", History);
-            Run("dh", File("sites.txt", "news\n"));
+            Run("dh", File("sites.txt", "news\n\n"));
             string left = Store.Read("history.tsv");
             Assert.DoesNotContain("news.org", left);
             Assert.Contains("example.com", left);
@@ -97,6 +97,17 @@ namespace Tests
         public void VersionPrintsTheAssemblyVersion()
         {
             Assert.Equal("1.0.0.0", Run("version").Trim());
+        }
+
+        [Fact]
+        public void NoModeOrAReadModeWithoutAFilePrintsTheUsageAndFails()
+        {
+            foreach (string[] args in new[] { new string[0], new[] { "rc" } })
+            {
+                Assert.StartsWith("Usage: DuckLow", Run(args));
+                Assert.Equal(1, Environment.ExitCode);
+                Environment.ExitCode = 0;
+            }
         }
     }
 }

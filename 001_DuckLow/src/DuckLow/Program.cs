@@ -19,10 +19,15 @@ namespace DuckLow
             Console.ForegroundColor = ConsoleColor.White;
             Console.Clear();
 
-            // At least one argument is required, because args[0] is read without a length check.
-            // With only one argument, logfileName is null and is passed on as the file name.
-            string myParam = args[0];
+            // A mode is required, and the modes that read or write a file need its name too.
+            string myParam = args.Length > 0 ? args[0] : "";
             string logfileName = args.Length > 1 ? args[1] : null;
+            if (myParam == "" || (logfileName == null && Array.IndexOf(new[] { "rc", "dc", "dh", "rhs" }, myParam) >= 0))
+            {
+                Console.WriteLine("Usage: DuckLow rc|dc|dh|rhs FILE, DuckLow dht or DuckLow version");
+                Environment.ExitCode = 1;
+                return;
+            }
             // Modes are compared exactly and case-sensitively. An unrecognised mode does nothing.
             if (myParam == "rc")
             {

@@ -65,10 +65,9 @@ namespace DuckLow
                              String titleTemp = sub2.GetDetailsOf(oItem, 1);
                              myht.Title = titleTemp;
                              string lmTemp = sub2.GetDetailsOf(oItem, 2);
-                             // DateTime.Parse uses the current culture. An empty or unparsable
-                             // column 2 throws, and the empty catch drops that entry from the
-                             // output.
-                             myht.LastModified = DateTime.Parse(lmTemp);
+                             // The date is read in the current culture; an empty or unparsable
+                             // column 2 leaves DateTime.MinValue, and the entry is still written.
+                             myht.LastModified = DateTime.TryParse(lmTemp, out DateTime lastModified) ? lastModified : DateTime.MinValue;
 
                              mylist.Add(myht);
                          }

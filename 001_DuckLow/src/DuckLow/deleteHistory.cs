@@ -83,7 +83,9 @@ namespace DuckLow
             line = objStreamReader.ReadLine();
             while (line != null)
             {
-                mySites.Add(line);
+                // An empty line would match every site, as IndexOf("") returns 0.
+                if (line != "")
+                    mySites.Add(line);
                 count++;
                 line = objStreamReader.ReadLine();
             }
@@ -144,8 +146,7 @@ namespace DuckLow
         }
 
         /// <summary>
-        /// Walks the History time groups, then the sites in each group. An empty line in mySites
-        /// matches every site, because IndexOf("") returns 0.
+        /// Walks the History time groups, then the sites in each group.
         /// </summary>
         public static void DeleteItems()
         {

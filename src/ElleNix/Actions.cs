@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 
@@ -10,40 +9,33 @@ namespace ElleNix
     /// </summary>
     public class Actions
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Copy()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ExportExcel()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ExportPdf()
         {
             ExportPdf();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ExportText()
         {
             myApp.IGrid.ExportToText();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ExportXML()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Filter()
         {
             myApp.IGrid.Filter();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Print()
         {
             myApp.IGrid.Print();
@@ -53,7 +45,6 @@ namespace ElleNix
         /// Dispatch is by exact caption text, so renaming a menu item silently makes it do nothing;
         /// unknown captions fall through with no effect.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void ReadMenu(string menuText)
         {
             switch (menuText)
@@ -278,7 +269,6 @@ namespace ElleNix
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Save()
         {
             // RestoreDirectory puts the process current directory back after the dialog, so later

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace ElleNix
 {
@@ -9,31 +8,26 @@ namespace ElleNix
     /// </summary>
     public class Cache
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Cache()
-        {
-        }
+        public string Directory { get; set; }
 
-        public string Directory { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public DateTime? Expires { get; set; }
 
-        public DateTime? Expires { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string FileName { get; set; }
 
-        public string FileName { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public DateTime? LastAccessed { get; set; }
 
-        public DateTime? LastAccessed { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public DateTime? LastModified { get; set; }
 
-        public DateTime? LastModified { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
-
-        public string LocalFileName { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string LocalFileName { get; set; }
 
         /// <summary>
         /// Null when the entry reports zero bytes; SizeBytes keeps the raw value and stays 0 in
         /// that case.
         /// </summary>
-        public long? Size { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public long? Size { get; set; }
 
-        public long SizeBytes { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public long SizeBytes { get; set; }
 
-        public string Url { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public string Url { get; set; }
     }
 }

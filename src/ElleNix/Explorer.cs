@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -37,7 +36,6 @@ namespace ElleNix
         public static extern Int64 StrFormatByteSize(
             Int64 fileSize, [MarshalAs(UnmanagedType.LPTStr)] StringBuilder buffer, int bufferSize );
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string StrFormatByteSize( Int64 fileSize )
         {
             // Twenty characters is the buffer size passed to the native call; the same value must
@@ -56,7 +54,6 @@ namespace ElleNix
         /// </summary>
         public static List<History> HistoryList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if ( historyList == null )
@@ -67,13 +64,11 @@ namespace ElleNix
                 return historyList;
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { historyList = value; }
         }
 
         public static List<Favorites> FavoritesList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if ( favoritesList == null )
@@ -84,13 +79,11 @@ namespace ElleNix
                 return favoritesList;
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { favoritesList = value; }
         }
 
         public static List<Cache> CacheList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if( cacheList == null )
@@ -101,13 +94,11 @@ namespace ElleNix
                 return cacheList;
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { cacheList = value; }
         }
 
         public static List<Cache> CookList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if( cookList == null )
@@ -118,7 +109,6 @@ namespace ElleNix
                 return cookList;
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { cookList = value; }
         }
 
@@ -135,7 +125,6 @@ namespace ElleNix
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DeleteFromHistory( string url )
         {
             UrlHistoryWrapperClass w = new UrlHistoryWrapperClass();
@@ -153,7 +142,6 @@ namespace ElleNix
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ClearHistory()
         {
             UrlHistoryWrapperClass w = new UrlHistoryWrapperClass();
@@ -164,7 +152,6 @@ namespace ElleNix
         /// Enumerates history twice: a first pass only counts so the progress bar gets its maximum,
         /// then Reset and a second pass builds the rows.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadHistory()
         {
             UrlHistoryWrapperClass w = new UrlHistoryWrapperClass();
@@ -241,7 +228,6 @@ namespace ElleNix
             myApp.Form.ShowProgInd( false );
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DeleteFromCache( string Url )
         {
             WinInetAPI.DeleteFromUrlCache( Url );
@@ -251,7 +237,6 @@ namespace ElleNix
         /// Walks the Favorites folder depth-first with two parallel stacks: folder paths and their
         /// Favorites records are pushed and popped together, so each file gets its parent's ID.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadFavorites( List<Favorites> myFavorites )
         {
             var path = FavoritesFolder;
@@ -329,7 +314,6 @@ namespace ElleNix
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int CountBackSlash( string inString )
         {
             try
@@ -351,7 +335,6 @@ namespace ElleNix
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReadFromCache( string regex, List<Cache> myCache )
         {
             StringBuilder sb = new StringBuilder();

@@ -62,8 +62,7 @@ namespace ElleNix
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void InitSkinGallery()
+        private void InitSkinGallery()
         {
             // Bonus skins are registered before the gallery is filled, so they appear in it.
             DevExpress.Skins.SkinManager.EnableFormSkins();
@@ -82,38 +81,33 @@ private void InitSkinGallery()
 
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public void OnLoad(EventArgs args)
+        public void OnLoad(EventArgs args)
         {
             base.OnLoad(args);
 
             Application.Idle += new EventHandler(OnLoaded);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public void Register()
+        public void Register()
         {
             DirectoryInfo di = new DirectoryInfo(
                  System.Environment.GetFolderPath(
                      Environment.SpecialFolder.ApplicationData));
             string callevexfile = di + "\\CalleVex 4\\License.lic";
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public void SetSplitter()
+        public void SetSplitter()
         {
             // For example, with a mainPanel height of 400 the splitter is set to 200.
             splitRechts.SplitterPosition = mainPanel.Height / 2;
             this.Refresh();
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public void Showall()
+        public void Showall()
         {
             // This uses the same index 1 as HideMenuItems, so both depend on the popCopy item
             // order.
             this.popCopy.ItemLinks[1].Visible = true;
             this.btnExplorer.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public void ShowProgInd(bool isVisible)
+        public void ShowProgInd(bool isVisible)
         {
             // ShowProgInd is an event that can be called from another thread
             // To avoid an error because you are updating a control in the other thread
@@ -142,8 +136,7 @@ public void ShowProgInd(bool isVisible)
             }
 
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public static void ShowSplash()
+        public static void ShowSplash()
         {
             // ShowDialog blocks this thread until the splash form is closed.
             myApp.MySplashForm.TopMost = true;
@@ -156,16 +149,14 @@ public static void ShowSplash()
         /// Initial setting for the GRID and internal setting for the GRID.
         /// Sorting is by last modified date.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public void StartUp()
+        public void StartUp()
         {
             myApp.IGrid.RefreshGrid();   // read history items 
             // Sorting runs after the refresh so that it applies to the newly read rows.
             myApp.IGrid.SortByModified();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public void UseTextBox()
+        public void UseTextBox()
         {
             // Clear detaches the web browser or text box without disposing it, so UseTextBox and
             // UseWebBrowser can swap them repeatedly.
@@ -174,8 +165,7 @@ public void UseTextBox()
             ucTextBox1.Dock = DockStyle.Fill;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-public void UseWebBrowser()
+        public void UseWebBrowser()
         {
             splitRechts.Panel2.Controls.Clear();
             splitRechts.Panel2.Controls.Add(ucWebBrowser1);
@@ -185,9 +175,7 @@ public void UseWebBrowser()
         private DevExpress.XtraGrid.GridControl _MyGrid;
         public DevExpress.XtraGrid.GridControl MyGrid
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return _MyGrid; }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 // Rechts is set before the field. The value must not be null, because Rechts
@@ -202,21 +190,17 @@ public void UseWebBrowser()
         private bool ez;
         public bool PreviewVisible
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return ez; }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set { ez = value; }
         }
 
 
         public int ProgIndMax
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
                 return repProg.Maximum;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 SetProgMax(value);
@@ -224,9 +208,7 @@ public void UseWebBrowser()
         }
         public int progIndValue
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return (int)progStatus.EditValue; }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 // When called from another thread, the value is applied later on the UI thread, so
@@ -239,9 +221,7 @@ public void UseWebBrowser()
         private Control _rechts;
         public Control Rechts
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return _rechts; }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 // The previous child is detached but not disposed, so it can be shown again later.
@@ -254,9 +234,7 @@ public void UseWebBrowser()
         private Control _rechtsBoven;
         public Control RechtsBoven
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return _rechtsBoven; }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 splitRechts.Panel1.Controls.Clear();
@@ -268,9 +246,7 @@ public void UseWebBrowser()
         private Control _rechtsOnder;
         public Control RechtsOnder
         {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return _rechtsOnder; }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
                 splitRechts.Panel2.Controls.Clear();
@@ -289,16 +265,14 @@ public void UseWebBrowser()
             if (e.CloseReason != CloseReason.ApplicationExitCall)
                 Application.Exit();
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void mainForm_Resize(object sender, EventArgs e)
+        private void mainForm_Resize(object sender, EventArgs e)
         {
             // Every resize puts the splitter back at 200 pixels, which overrides the half height
             // set by SetSplitter.
             splitRechts.SplitterPosition = 200;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void OnLoaded(object sender, EventArgs args)
+        private void OnLoaded(object sender, EventArgs args)
         {
             // This runs from the Load event; removing a handler that was never added to Idle does
             // nothing.
@@ -316,8 +290,7 @@ private void OnLoaded(object sender, EventArgs args)
             licCheck.CheckLicenseAtStartup();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void ribbon_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ribbon_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Actions are dispatched by the item's caption text, so renaming a caption in the
             // designer changes or breaks which action runs.
@@ -325,8 +298,7 @@ private void ribbon_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventA
         }
         private delegate void Invoker(int parameter);
         private delegate void boolInvoker(bool b);
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void SetProgInd(int waarde)
+        private void SetProgInd(int waarde)
         {
             if (this.InvokeRequired)
             {
@@ -337,8 +309,7 @@ private void SetProgInd(int waarde)
             else
                 this.progStatus.EditValue = waarde;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void SetProgMax(int waarde)
+        private void SetProgMax(int waarde)
         {
             if (this.InvokeRequired)
             {
@@ -350,40 +321,33 @@ private void SetProgMax(int waarde)
                 this.repProg.Maximum = waarde;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void tabCache1_MenuClick(object sender, tabCache.MenuEventArgs e)
+        private void tabCache1_MenuClick(object sender, tabCache.MenuEventArgs e)
         {
             myApp.Actions.ReadMenu(e.menuText);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void tabCookies1_MenuClick(object sender, tabCookies.MenuEventArgs e)
+        private void tabCookies1_MenuClick(object sender, tabCookies.MenuEventArgs e)
         {
             myApp.Actions.ReadMenu(e.menuText);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void tabFavorites1_MenuClick(object sender, tabFavorites.MenuEventArgs e)
+        private void tabFavorites1_MenuClick(object sender, tabFavorites.MenuEventArgs e)
         {
             myApp.Actions.ReadMenu(e.menuText);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void tabHistory1_MenuClick(object sender, tabHistory.MenuEventArgs e)
+        private void tabHistory1_MenuClick(object sender, tabHistory.MenuEventArgs e)
         {
             myApp.Actions.ReadMenu(e.menuText);
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void ucSideBar1_Load(object sender, EventArgs e)
+        private void ucSideBar1_Load(object sender, EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void ucSideBar1_MenuClick(object sender, ucSideBar.MenuEventArgs e)
+        private void ucSideBar1_MenuClick(object sender, ucSideBar.MenuEventArgs e)
         {
             myApp.Actions.ReadMenu(e.menuText);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void ucTextBox1_Load(object sender, EventArgs e)
+        private void ucTextBox1_Load(object sender, EventArgs e)
         {
 
         }
@@ -395,8 +359,7 @@ private void ucTextBox1_Load(object sender, EventArgs e)
         /// <summary>
         /// Changes the skin on the form as well as on the open grids.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-private void grpSkins_GalleryItemClick(object sender, DevExpress.XtraBars.Ribbon.GalleryItemClickEventArgs e)
+        private void grpSkins_GalleryItemClick(object sender, DevExpress.XtraBars.Ribbon.GalleryItemClickEventArgs e)
         {
             // The gallery item caption serves as the skin name, both here and when it is stored in
             // the settings.

@@ -1,5 +1,4 @@
 using System.Collections;
-using System.Runtime.CompilerServices;
 
 namespace WebCacheTool
 {
@@ -9,11 +8,6 @@ namespace WebCacheTool
     /// </summary>
     public abstract class Command
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected Command()
-        {
-        }
-
         public abstract string Usage { get; }
 
         public abstract string HelpText { get; }

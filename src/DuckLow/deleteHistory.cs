@@ -120,8 +120,8 @@ namespace DuckLow
             IShellDispatch oShellD = (IShellDispatch)oShell;
 
             // 34 History
-            Folder outlookFolder = oShellD.NameSpace(34);
-            FolderItems oTimeFolderColl = outlookFolder.Items();
+            Folder oHistoryFolder = oShellD.NameSpace(34);
+            FolderItems oTimeFolderColl = oHistoryFolder.Items();
 
             foreach (FolderItem2 oTimeCat in oTimeFolderColl)
             {
@@ -154,8 +154,8 @@ namespace DuckLow
 
             ShellClass oShell = new ShellClass();
             IShellDispatch oShellD = (IShellDispatch)oShell;
-            Folder outlookFolder = oShellD.NameSpace(34);
-            FolderItems oTimeFolderColl = outlookFolder.Items();
+            Folder oHistoryFolder = oShellD.NameSpace(34);
+            FolderItems oTimeFolderColl = oHistoryFolder.Items();
             foreach (FolderItem oTimeCat in oTimeFolderColl)
             {
                 Folder sub = (Folder)oTimeCat.GetFolder;

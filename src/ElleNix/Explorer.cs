@@ -361,16 +361,16 @@ namespace ElleNix
                 cache.Url = entryInfo.lpszSourceUrlName;
                 // The 64-bit size is built from the high and low 32-bit halves: high 1, low 0
                 // gives 4294967296 bytes.
-                Int64 klicks1 = (((Int64)entryInfo.dwSizeHigh << 32) + (Int64)entryInfo.dwSizeLow);
-                if ( klicks1 == 0 )
+                Int64 size = (((Int64)entryInfo.dwSizeHigh << 32) + (Int64)entryInfo.dwSizeLow);
+                if ( size == 0 )
                 {
                     cache.Size = null;
                 }
                 else
                 {
-                    cache.SizeBytes = klicks1;
-                    cache.Size = klicks1;
-                    totalSize += klicks1;
+                    cache.SizeBytes = size;
+                    cache.Size = size;
+                    totalSize += size;
                 }
 
                 cache.LastAccessed = Win32API.FromFileTime( entryInfo.LastAccessTime );

@@ -88,9 +88,9 @@ namespace ElleNix
 
 
             // The main form is disposed when the message loop ends.
-            using (Form loginForm = new mainForm())
+            using (Form form = new mainForm())
             {
-                Application.Run(loginForm);
+                Application.Run(form);
             }
 
 

@@ -20,7 +20,7 @@ namespace ElleNix
         private IContainer components;
         private DateEdit dateFrom;
         private DateEdit dateTo;
-        private SimpleButton btnCacncel;
+        private SimpleButton btnCancel;
         private SimpleButton btnOK;
         private TimeEdit timeEditFrom;
         private TimeEdit timeEditTo;
@@ -50,7 +50,7 @@ namespace ElleNix
             this.InitializeComponent();
         }
 
-        private void btnCacncel_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             base.Close();
         }
@@ -100,7 +100,7 @@ namespace ElleNix
             this.layoutControl1 = new LayoutControl();
             this.layoutControl2 = new LayoutControl();
             this.btnOK = new SimpleButton();
-            this.btnCacncel = new SimpleButton();
+            this.btnCancel = new SimpleButton();
             this.Root = new LayoutControlGroup();
             this.layoutControlGroup5 = new LayoutControlGroup();
             this.layoutControlItem1 = new LayoutControlItem();
@@ -169,7 +169,7 @@ namespace ElleNix
             this.layoutControl1.TabIndex = 0;
             this.layoutControl1.Text = "layoutControl1";
             this.layoutControl2.Controls.Add(this.btnOK);
-            this.layoutControl2.Controls.Add(this.btnCacncel);
+            this.layoutControl2.Controls.Add(this.btnCancel);
             this.layoutControl2.Location = new Point(0x17b, 12);
             this.layoutControl2.Name = "layoutControl2";
             this.layoutControl2.Root = this.Root;
@@ -183,14 +183,14 @@ namespace ElleNix
             this.btnOK.TabIndex = 14;
             this.btnOK.Text = "OK";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnCacncel.DialogResult = DialogResult.Cancel;
-            this.btnCacncel.Location = new Point(0x18, 0x18);
-            this.btnCacncel.Name = "btnCacncel";
-            this.btnCacncel.Size = new Size(0x92, 0x16);
-            this.btnCacncel.StyleController = this.layoutControl2;
-            this.btnCacncel.TabIndex = 13;
-            this.btnCacncel.Text = "Cancel";
-            this.btnCacncel.Click += new EventHandler(this.btnCacncel_Click);
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Location = new Point(0x18, 0x18);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(0x92, 0x16);
+            this.btnCancel.StyleController = this.layoutControl2;
+            this.btnCancel.TabIndex = 13;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             this.Root.CustomizationFormText = "Root";
             this.Root.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             this.Root.GroupBordersVisible = false;
@@ -209,7 +209,7 @@ namespace ElleNix
             this.layoutControlGroup5.Size = new Size(0xae, 270);
             this.layoutControlGroup5.Text = "layoutControlGroup5";
             this.layoutControlGroup5.TextVisible = false;
-            this.layoutControlItem1.Control = this.btnCacncel;
+            this.layoutControlItem1.Control = this.btnCancel;
             this.layoutControlItem1.CustomizationFormText = "layoutControlItem1";
             this.layoutControlItem1.Location = new Point(0, 0);
             this.layoutControlItem1.Name = "layoutControlItem1";

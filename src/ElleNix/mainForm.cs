@@ -187,11 +187,11 @@ namespace ElleNix
 
 
 
-        private bool ez;
+        private bool previewVisible;
         public bool PreviewVisible
         {
-            get { return ez; }
-            set { ez = value; }
+            get { return previewVisible; }
+            set { previewVisible = value; }
         }
 
 

@@ -49,20 +49,20 @@ namespace ElleNix
             {
 
                 cnt = 0;
-                string Nai = s[9 * j + cnt];
-                string Vai = s[9 * j + cnt + 1];
-                string Sit = s[9 * j + cnt + 2];
-                string Seg = s[9 * j + cnt + 3];
+                string name = s[9 * j + cnt];
+                string value = s[9 * j + cnt + 1];
+                string site = s[9 * j + cnt + 2];
+                string secure = s[9 * j + cnt + 3];
                 UInt32 l, h;
-                // A line that fails to parse leaves that half at 0. Offsets 4 and 5 form ts,
-                // offsets 6 and 7 form te, and the ninth line is never read.
+                // A line that fails to parse leaves that half at 0. Offsets 4 and 5 form expires,
+                // offsets 6 and 7 form modified, and the ninth line is never read.
                 bool b = UInt32.TryParse(s[9 * j + cnt + 4], out l);
                 b = UInt32.TryParse(s[9 * j + cnt + 5], out h);
-                DateTime ts = ReadCookieTime(l, h);
+                DateTime expires = ReadCookieTime(l, h);
                 b = UInt32.TryParse(s[9 * j + cnt + 6], out l);
                 b = UInt32.TryParse(s[9 * j + cnt + 7], out h);
-                DateTime te = ReadCookieTime(l, h);
-                translated = string.Format("{0}Name:  \t{1}\r\nValue: \t{2}\r\nSite: \t{3}\r\nSecure: \t{4}\r\nModified:\t{5} {6}\r\nExpires:\t{7} {8}\r\n***********\r\n", translated, Nai, Vai, Sit, Seg, te.ToLongDateString(), te.ToShortTimeString(), ts.ToLongDateString(), ts.ToShortTimeString());
+                DateTime modified = ReadCookieTime(l, h);
+                translated = string.Format("{0}Name:  \t{1}\r\nValue: \t{2}\r\nSite: \t{3}\r\nSecure: \t{4}\r\nModified:\t{5} {6}\r\nExpires:\t{7} {8}\r\n***********\r\n", translated, name, value, site, secure, modified.ToLongDateString(), modified.ToShortTimeString(), expires.ToLongDateString(), expires.ToShortTimeString());
             }
             textBox1.Text = translatedCookie = translated;
         }

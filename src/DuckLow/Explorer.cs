@@ -52,16 +52,15 @@ namespace DuckLow
         public static void ReadFromCache(string regex, BindingList<Cache> myCache)
         {
             string cookiePath;
-            string pattern = regex;
             // The pattern is passed on to the cache search as it is; each result is boxed and cast
             // back below.
-            System.Collections.ArrayList entries = WebCacheTool.WinInetAPI.FindUrlCacheEntries(pattern);
+            System.Collections.ArrayList entries = WebCacheTool.WinInetAPI.FindUrlCacheEntries(regex);
 
             Cache cache = null;
             FileInfo fi = null;
             // The "low" subfolder of the user's cookie folder is the default directory shown for
             // each entry.
-            cookiePath = @Environment.GetFolderPath(Environment.SpecialFolder.Cookies) + "\\low";
+            cookiePath = Environment.GetFolderPath(Environment.SpecialFolder.Cookies) + "\\low";
 
             foreach (var entry in entries)
             {
@@ -111,7 +110,7 @@ namespace DuckLow
                         fi = new System.IO.FileInfo(cache.FileName);
 
                         cache.Directory = fi.Directory.ToString();
-                        cache.FileName = fi.Name.ToString();
+                        cache.FileName = fi.Name;
                         	
                     } catch {}
                 }

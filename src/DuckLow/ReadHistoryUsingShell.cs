@@ -60,10 +60,8 @@ namespace DuckLow
                              myht.Site = sub2.Title;
                              // This code reads detail columns 0, 1 and 2 as URL, title and
                              // last-modified.
-                             String strUrlFolder = sub2.GetDetailsOf(oItem, 0);
-                             myht.Url = strUrlFolder;
-                             String titleTemp = sub2.GetDetailsOf(oItem, 1);
-                             myht.Title = titleTemp;
+                             myht.Url = sub2.GetDetailsOf(oItem, 0);
+                             myht.Title = sub2.GetDetailsOf(oItem, 1);
                              string lmTemp = sub2.GetDetailsOf(oItem, 2);
                              // The date is read in the current culture; an empty or unparsable
                              // column 2 leaves DateTime.MinValue, and the entry is still written.

@@ -130,7 +130,7 @@ namespace ElleNix
                 case "Help":
                     // The help file is opened relative to the active grid control; the cast
                     // requires IGrid to be a Control at run time.
-                    Help.ShowHelp((Control)(object)myApp.IGrid, "CalleVex.chm", HelpNavigator.TableOfContents);
+                    Help.ShowHelp((Control)myApp.IGrid, "CalleVex.chm", HelpNavigator.TableOfContents);
                     break;
                 case "Delete today":
                     myApp.IGrid.DeleteToday();

@@ -133,9 +133,8 @@ namespace ElleNix
             while ( e.MoveNext() )
             {
                 STATURL s = e.Current;
-                string u = s.URL;
                 // Substring match, so a short url deletes every history entry that contains it.
-                if ( u.IndexOf( url ) > -1 )
+                if ( s.URL.IndexOf( url ) > -1 )
                 {
                     w.DeleteHistoryEntry( s.URL, 0 );
                 }
@@ -157,7 +156,7 @@ namespace ElleNix
             UrlHistoryWrapperClass w = new UrlHistoryWrapperClass();
             UrlHistoryWrapperClass.STATURLEnumerator e = w.GetEnumerator();
             myApp.Form.gridHist1.gridControl1.DataSource = null;
-            History h = new History();
+            History h;
             int count = 0;
             while ( e.MoveNext() )
             {
@@ -195,13 +194,11 @@ namespace ElleNix
                     h.Title = s.Title;
                     h.Url = s.URL;
 
-                    string site = null;
                     try
                     {
                         // Only http, https and ftp URLs yield a domain; for others Match fails and
                         // the domain group value is empty, so Site becomes an empty string.
-                        site = Regex.Match( h.Url, @"\b(?<protocol>https?|ftp)://(?<domain>[-A-Z0-9.]+)(?<file>/[-A-Z0-9+&@#/%=~_|!:,.;]*)?(?<parameters>\?[-A-Z0-9+&@#/%=~_|!:,.;]*)?", RegexOptions.IgnoreCase ).Groups[ "domain" ].Value;
-                        h.Site = site;
+                        h.Site = Regex.Match( h.Url, @"\b(?<protocol>https?|ftp)://(?<domain>[-A-Z0-9.]+)(?<file>/[-A-Z0-9+&@#/%=~_|!:,.;]*)?(?<parameters>\?[-A-Z0-9+&@#/%=~_|!:,.;]*)?", RegexOptions.IgnoreCase ).Groups[ "domain" ].Value;
                     }
                     catch ( Exception )
                     {
@@ -318,9 +315,8 @@ namespace ElleNix
         {
             try
             {
-                string s = inString;
                 int count = 0;
-                CharEnumerator ce = s.GetEnumerator();
+                CharEnumerator ce = inString.GetEnumerator();
                 while ( ce.MoveNext() )
                 {
                     if ( '\\' == ce.Current )
@@ -337,11 +333,8 @@ namespace ElleNix
 
         public static void ReadFromCache( string regex, List<Cache> myCache )
         {
-            StringBuilder sb = new StringBuilder();
-            string matchingRegex = regex;
             myApp.Form.ShowProgInd(true);
-            var entries = WinInetAPI.FindUrlCacheEntries(matchingRegex);
-            string x = entries.Count.ToString();
+            var entries = WinInetAPI.FindUrlCacheEntries(regex);
             long totalSize = 0;
             int cnt = entries.Count;
             myApp.Form.ProgIndMax = cnt;
@@ -354,14 +347,14 @@ namespace ElleNix
                 if ( cnt2 % 250 == 0 )
                 {
                     myApp.Form.progIndValue = cnt2;
-                    myApp.Form.lblStatus.Caption = string.Format( "Processing {0} of {1}", cnt2, x );
+                    myApp.Form.lblStatus.Caption = string.Format( "Processing {0} of {1}", cnt2, cnt );
                 }
 
                 cache = new Cache();
                 cache.Url = entryInfo.lpszSourceUrlName;
                 // The 64-bit size is built from the high and low 32-bit halves: high 1, low 0
                 // gives 4294967296 bytes.
-                Int64 size = (((Int64)entryInfo.dwSizeHigh << 32) + (Int64)entryInfo.dwSizeLow);
+                Int64 size = (((Int64)entryInfo.dwSizeHigh << 32) + entryInfo.dwSizeLow);
                 if ( size == 0 )
                 {
                     cache.Size = null;
@@ -399,7 +392,7 @@ namespace ElleNix
                     {
                         fileInfo = new FileInfo(cache.FileName);
                         cache.Directory = fileInfo.Directory.ToString();
-                        cache.FileName = fileInfo.Name.ToString();
+                        cache.FileName = fileInfo.Name;
                     }
                     catch
                     {
@@ -412,8 +405,7 @@ namespace ElleNix
             myApp.Form.progIndValue = 0;
             myApp.Form.ShowProgInd( false );
             // The total counts only entries with nonzero size.
-            string ftotalSize = StrFormatByteSize( totalSize );
-            myApp.Form.lblStatus.Caption = string.Format("Found {0} items  ({1})", x, ftotalSize);
+            myApp.Form.lblStatus.Caption = string.Format("Found {0} items  ({1})", cnt, StrFormatByteSize( totalSize ));
         }
     }
 }

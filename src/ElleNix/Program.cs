@@ -75,8 +75,7 @@ namespace ElleNix
             }
 
             // root van env
-            string ExPath = Application.ExecutablePath;
-            var fileInfo = new FileInfo(ExPath);
+            var fileInfo = new FileInfo(Application.ExecutablePath);
             myApp.AppPath = fileInfo.DirectoryName;
 
             // Skins are enabled and registered before the main form is built, so its controls can

@@ -91,7 +91,7 @@ namespace ElleNix
             // Only the time part is read on OK, so the date in these values is arbitrary.
             this.timeEditFrom.Time = new DateTime(1965, 6, 12, 0, 0, 0);
             // 23:59:59 makes the default window cover the whole day; packed on OK it gives 2359.
-            this.timeEditTo.Time = new DateTime(1965, 6, 12, 0x17, 0x3b, 0x3b);
+            this.timeEditTo.Time = new DateTime(1965, 6, 12, 23, 59, 59);
         }
 
         private void InitializeComponent()

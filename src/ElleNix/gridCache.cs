@@ -48,19 +48,17 @@ namespace ElleNix
         {
             string myString = "";
 
-            GridView grView = gridView1;
-
             // Selected rows are walked from last to first, so the clipboard text lists them in
             // reverse selection order; no line break follows the last row written.
-            for (int i = grView.SelectedRowsCount - 1; i >= 0; i--)
+            for (int i = gridView1.SelectedRowsCount - 1; i >= 0; i--)
             {
-                int rowhandle = grView.GetSelectedRows()[i];
-                for (int j = 0; j < grView.VisibleColumns.Count; j++)
+                int rowhandle = gridView1.GetSelectedRows()[i];
+                for (int j = 0; j < gridView1.VisibleColumns.Count; j++)
                 {
-                    myString += grView.GetRowCellDisplayText(rowhandle, grView.VisibleColumns[j]);
+                    myString += gridView1.GetRowCellDisplayText(rowhandle, gridView1.VisibleColumns[j]);
                     // Cells are tab-separated in visible column order, so hidden columns such as
                     // LocalFileName are never copied.
-                    if (j != grView.VisibleColumns.Count - 1) myString += "\t";
+                    if (j != gridView1.VisibleColumns.Count - 1) myString += "\t";
                 }
                 if (i != 0) myString += "\r\n";
             }
@@ -101,8 +99,7 @@ namespace ElleNix
 
             // Addresses are gathered first and deleted afterwards, so the deletes never run while
             // the grid is being read.
-            int iLen = al.Count;
-            myApp.Form.ProgIndMax = iLen;
+            myApp.Form.ProgIndMax = al.Count;
 
             for (int i = 0; i < al.Count; i++)
             {
@@ -273,28 +270,15 @@ namespace ElleNix
             {
                 string cs = Utils.ConvertWeekNumberInt(myApp.WeekDayInt);
 
-                string s = cs;
                 // Digits are swapped one at a time, so a day name added earlier never contains a
                 // digit a later step would replace.
-                string s2 = s.Replace("1", "Mon");
-
-                s = s2;
-                s2 = s.Replace("2", "Tue");
-                s = s2;
-                s2 = s.Replace("3", "Wed");
-                s = s2;
-                s2 = s.Replace("4", "Thu");
-                s = s2;
-                s2 = s.Replace("5", "Fri");
-                s = s2;
-                s2 = s.Replace("6", "Sat");
-                s = s2;
-                s2 = s.Replace("0", "Sun");
+                string dayNames = cs.Replace("1", "Mon").Replace("2", "Tue").Replace("3", "Wed").Replace("4", "Thu")
+                    .Replace("5", "Fri").Replace("6", "Sat").Replace("0", "Sun");
 
                 // The Weekday column is unbound and holds GetDayOfWeek of LastAccessed, so Sunday
                 // is 0 and Saturday 6; the replaced string only serves as the filter's display
                 // text, while the original string cs stays the criteria.
-                gridView1.Columns["Weekday"].FilterInfo = new ColumnFilterInfo(cs, s2);
+                gridView1.Columns["Weekday"].FilterInfo = new ColumnFilterInfo(cs, dayNames);
 
 
 
@@ -407,7 +391,6 @@ namespace ElleNix
         /// </summary>
         public void OnThreadDeleteSelectedRows()
         {
-            ArrayList als = new ArrayList();
             ArrayList rows = new ArrayList();
             gridControl1.Invoke((MethodInvoker)delegate
             {
@@ -419,8 +402,7 @@ namespace ElleNix
                 }
             });
 
-                int iLen = rows.Count;
-            myApp.Form.ProgIndMax = iLen;
+            myApp.Form.ProgIndMax = rows.Count;
 
             for (int i = 0; i < rows.Count; i++)
             {
@@ -439,12 +421,11 @@ namespace ElleNix
 
             if (filename != "")
                 {
-                Cache cacheitem = new Cache();
+                Cache cacheitem;
                 Explorer.CacheList.Clear();
                 using (StreamReader sr = new StreamReader(filename))
                 {
                     string line;
-                    int iCol = 0;
                     line = sr.ReadLine();
                     while (line != null)
                     {
@@ -468,7 +449,6 @@ namespace ElleNix
                         catch { }
                         
                         Explorer.CacheList.Add(cacheitem);
-                        iCol++;
                         line = sr.ReadLine();
                     }
                     sr.Close();
@@ -528,9 +508,8 @@ namespace ElleNix
 
                 if (sd.ShowDialog() == DialogResult.OK)
                 {
-                    string s = sd.FileName;
                     // The dialog has asked before an existing file is replaced.
-                    myFileInfo.CopyTo(s, true);
+                    myFileInfo.CopyTo(sd.FileName, true);
                 }
             }
         }   
@@ -624,10 +603,6 @@ namespace ElleNix
 
         private void gridView1_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
         {
-
-            GridView view = (GridView)sender;
-
-
             // Negative handles are group and special rows, so only data rows get a 1-based number;
             // IndicatorWidth 70 leaves room for large counts.
             if (e.Info.IsRowIndicator && e.RowHandle > -1)
@@ -639,7 +614,6 @@ namespace ElleNix
 
         private void gridView1_KeyDown(object sender, KeyEventArgs e)
         {
-            GridView myGridView = sender as GridView;
             if (e.KeyCode == Keys.Delete)
             {
             	 myApp.IGrid.DeleteSelectedRows();
@@ -674,8 +648,6 @@ namespace ElleNix
         {
             using (OpenFileDialog myDialog = new OpenFileDialog())
             {
-                string szAppName = Application.ProductName;
-
                 myDialog.Title = title;
                 myDialog.FileName = fileName;
                 myDialog.InitialDirectory = dir;

@@ -159,7 +159,6 @@ namespace ElleNix
                 // windows versie ophalen
                 if (_myWindowsVersion == 0)
                 {
-                    OperatingSystem os = Environment.OSVersion;
                     _myWindowsVersion = Environment.OSVersion.Version.Major;
                 }
                 return _myWindowsVersion;

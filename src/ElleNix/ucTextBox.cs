@@ -22,10 +22,8 @@ namespace ElleNix
 
         public static DateTime ReadCookieTime(uint low, uint high)
         {
-            DateTime time = new DateTime();
             WIN32.FILETIME ft = new WIN32.FILETIME() { dwLowDateTime = low, dwHighDateTime = high };
-            time = WIN32.FromFileTime(ft);
-            return time;
+            return WIN32.FromFileTime(ft);
         }
 
         private void Translate()
@@ -36,31 +34,25 @@ namespace ElleNix
                 originalCookie = textBox1.Text;
             string[] s = textBox1.Text.Split('\n');
 
-            int count = s.Length;
             // Each cookie record spans nine lines, and integer division drops an incomplete tail:
             // 20 lines give two records and the last two lines are ignored.
-            int times = count / 9;
-            int cnt = 0;
-            int j = 0;
+            int times = s.Length / 9;
             string translated = "";
 
-            j = 0;
-            for (j = 0; j < times; j++)
+            for (int j = 0; j < times; j++)
             {
-
-                cnt = 0;
-                string name = s[9 * j + cnt];
-                string value = s[9 * j + cnt + 1];
-                string site = s[9 * j + cnt + 2];
-                string secure = s[9 * j + cnt + 3];
+                string name = s[9 * j];
+                string value = s[9 * j + 1];
+                string site = s[9 * j + 2];
+                string secure = s[9 * j + 3];
                 UInt32 l, h;
                 // A line that fails to parse leaves that half at 0. Offsets 4 and 5 form expires,
                 // offsets 6 and 7 form modified, and the ninth line is never read.
-                bool b = UInt32.TryParse(s[9 * j + cnt + 4], out l);
-                b = UInt32.TryParse(s[9 * j + cnt + 5], out h);
+                UInt32.TryParse(s[9 * j + 4], out l);
+                UInt32.TryParse(s[9 * j + 5], out h);
                 DateTime expires = ReadCookieTime(l, h);
-                b = UInt32.TryParse(s[9 * j + cnt + 6], out l);
-                b = UInt32.TryParse(s[9 * j + cnt + 7], out h);
+                UInt32.TryParse(s[9 * j + 6], out l);
+                UInt32.TryParse(s[9 * j + 7], out h);
                 DateTime modified = ReadCookieTime(l, h);
                 translated = string.Format("{0}Name:  \t{1}\r\nValue: \t{2}\r\nSite: \t{3}\r\nSecure: \t{4}\r\nModified:\t{5} {6}\r\nExpires:\t{7} {8}\r\n***********\r\n", translated, name, value, site, secure, modified.ToLongDateString(), modified.ToShortTimeString(), expires.ToLongDateString(), expires.ToShortTimeString());
             }

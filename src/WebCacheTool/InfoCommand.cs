@@ -59,7 +59,6 @@ namespace WebCacheTool
 				// Ends the error line, or adds a blank line after a good entry.
 				Console.WriteLine();
 			}
-			return;
 		}
 
 	}

@@ -30,8 +30,6 @@ namespace WebCacheTool
 		/// </summary>
 		public override void Execute(System.Collections.ICollection args)
 		{
-			StringBuilder sb = new StringBuilder();
-			
 			foreach (string arg in args)
 			{
 				// Table header.
@@ -50,7 +48,6 @@ namespace WebCacheTool
 						entryInfo.lpszLocalFileName);
 				}
 			}
-			return;
 		}
 
 	}

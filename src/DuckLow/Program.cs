@@ -20,45 +20,45 @@ namespace DuckLow
             Console.Clear();
 
             // A mode is required, and the modes that read or write a file need its name too.
-            string myParam = args.Length > 0 ? args[0] : "";
-            string logfileName = args.Length > 1 ? args[1] : null;
-            if (myParam == "" || (logfileName == null && Array.IndexOf(new[] { "rc", "dc", "dh", "rhs" }, myParam) >= 0))
+            string mode = args.Length > 0 ? args[0] : "";
+            string fileName = args.Length > 1 ? args[1] : null;
+            if (mode == "" || (fileName == null && Array.IndexOf(new[] { "rc", "dc", "dh", "rhs" }, mode) >= 0))
             {
                 Console.WriteLine("Usage: DuckLow rc|dc|dh|rhs FILE, DuckLow dht or DuckLow version");
                 Environment.ExitCode = 1;
                 return;
             }
             // Modes are compared exactly and case-sensitively. An unrecognised mode does nothing.
-            if (myParam == "rc")
+            if (mode == "rc")
             {
             Console.WriteLine("Reading protected mode cookies...");
-                readCookiesLow.readCookies(logfileName);
+                readCookiesLow.readCookies(fileName);
             }
 
-            if (myParam == "dc")
+            if (mode == "dc")
             {
                 Console.WriteLine("Deleting protected mode cookies...");
-                deleteCookies.Delete(logfileName);
+                deleteCookies.Delete(fileName);
             }
 
-            if (myParam == "dh")
+            if (mode == "dh")
             {
                 Console.WriteLine("Deleting protected mode history...");
-                Console.WriteLine(logfileName);
-                deleteHistory.Delete(logfileName);
+                Console.WriteLine(fileName);
+                deleteHistory.Delete(fileName);
             }
 
-            if (myParam == "rhs")
+            if (mode == "rhs")
             {
                 Console.WriteLine("Reading history using shell");
-                ReadHistoryUsingShell.ReadHistory(logfileName);
+                ReadHistoryUsingShell.ReadHistory(fileName);
             }
 
-            if (myParam == "version")
+            if (mode == "version")
             {
                 Console.WriteLine( System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             }
-            if (myParam == "dht")
+            if (mode == "dht")
             {
                 // delete today
                 deleteHistory.DeleteHistoryToday();
